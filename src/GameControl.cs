@@ -1,0 +1,60 @@
+using UnityEngine;
+using Invector.CharacterController;
+
+public class GameControl : MonoBehaviour {
+
+    GameObject enemies;
+    float timerrr;
+    vThirdPersonController prison;
+    bool check, check2;
+
+    // Use this for initialization
+    void Start()
+    {
+        prison = GameObject.FindGameObjectWithTag("Player").GetComponent<vThirdPersonController>();
+        check = check2 = false;
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        timerrr -= Time.deltaTime;
+        if (timerrr <= 0f) {
+            // Null once no active object is tagged Enemy; searching only every 0.5 s limits tag
+            // lookups.
+            enemies = GameObject.FindGameObjectWithTag("Enemy");
+            timerrr = 0.5f;
+        }
+        // Each flag lets its outcome trigger once, but both outcomes can still fire.
+        if(prison.currentHealth < 1f && !check)
+        {
+            check = true;
+            CamState();
+            // Invoke delays use scaled time, so at timeScale 0.4 the dialog appears after 10 real
+            // seconds.
+            Invoke("LevelFaile", 4.0f);
+        }
+        if (enemies == null && !check2)
+        {
+            check2 = true;
+            CamState();
+            Invoke("LevelPass", 4.0f);
+        }
+    }
+
+    void CamState()
+    {
+        Time.timeScale = 0.4f;
+        Camera.main.GetComponent<Camera>().enabled = false;
+        GameObject.FindGameObjectWithTag("PlayerUI").GetComponent<Canvas>().enabled = false;
+        GameObject.FindGameObjectWithTag("WinCam").GetComponent<Camera>().enabled = true;
+    }
+
+    void LevelPass()
+    {
+        GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>().Dia_Success();
+    }
+    void LevelFaile()
+    {
+        GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>().Dia_Failed();
+    }
+}
