@@ -12,7 +12,7 @@ new GameObject ().AddComponent<GameControl> ().gameObject.AddComponent<Environme
 var ui = new GameObject { tag = "Canvas" }.AddComponent<UIScript> ();
 ui.successDialog = new GameObject { activeSelf = false };
 ui.failedDialog = new GameObject { activeSelf = false };
-if (args.Length > 0) player.currentHealth = 0; else enemy.SetActive (false);
+if (args.Length > 0) player.currentHealth = 0; enemy.SetActive (args.Length == 1);
 var frames = 0;
 while (!ui.successDialog.activeSelf && !ui.failedDialog.activeSelf && frames++ < 200) MonoBehaviour.Frame (0.1f);
 System.Console.WriteLine ($"{(ui.successDialog.activeSelf ? "Success" : "Failed")} after {frames / 10} s, {Object.scene.Count} objects, win camera turned {winCam.transform.rotation.eulerAngles.y:0}");

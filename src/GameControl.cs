@@ -24,10 +24,10 @@ public class GameControl : MonoBehaviour {
             enemies = GameObject.FindGameObjectWithTag("Enemy");
             timerrr = 0.5f;
         }
-        // Each flag lets its outcome trigger once, but both outcomes can still fire.
+        // The first outcome sets both flags, so the other never fires.
         if(prison.currentHealth < 1f && !check)
         {
-            check = true;
+            check = check2 = true;
             CamState();
             // Invoke delays use scaled time, so at timeScale 0.4 the dialog appears after 10 real
             // seconds.
@@ -35,7 +35,7 @@ public class GameControl : MonoBehaviour {
         }
         if (enemies == null && !check2)
         {
-            check2 = true;
+            check = check2 = true;
             CamState();
             Invoke("LevelPass", 4.0f);
         }
