@@ -4,7 +4,7 @@ using Invector.CharacterController;
 public class GameControl : MonoBehaviour {
 
     GameObject enemies;
-    float timerrr;
+    float timer;
     vThirdPersonController prison;
     bool check, check2;
 
@@ -17,12 +17,12 @@ public class GameControl : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        timerrr -= Time.deltaTime;
-        if (timerrr <= 0f) {
+        timer -= Time.deltaTime;
+        if (timer <= 0f) {
             // Null once no active object is tagged Enemy; searching only every 0.5 s limits tag
             // lookups.
             enemies = GameObject.FindGameObjectWithTag("Enemy");
-            timerrr = 0.5f;
+            timer = 0.5f;
         }
         // The first outcome sets both flags, so the other never fires.
         if(prison.currentHealth < 1f && !check)
