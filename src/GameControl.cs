@@ -5,13 +5,13 @@ public class GameControl : MonoBehaviour {
 
     GameObject enemies;
     float timer;
-    vThirdPersonController prison;
+    vThirdPersonController player;
     bool check, check2;
 
     // Use this for initialization
     void Start()
     {
-        prison = GameObject.FindGameObjectWithTag("Player").GetComponent<vThirdPersonController>();
+        player = GameObject.FindGameObjectWithTag("Player").GetComponent<vThirdPersonController>();
         check = check2 = false;
     }
 	
@@ -25,7 +25,7 @@ public class GameControl : MonoBehaviour {
             timer = 0.5f;
         }
         // The first outcome sets both flags, so the other never fires.
-        if(prison.currentHealth < 1f && !check)
+        if(player.currentHealth < 1f && !check)
         {
             check = check2 = true;
             CamState();
